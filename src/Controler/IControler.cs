@@ -1,0 +1,5 @@
+namespace Controler {
+    public interface IControler {
+        string[][] SortedColumnDisplay(string columnName, string way);
+    }
+}

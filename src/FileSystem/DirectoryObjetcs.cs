@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+
+namespace FileSystem
+{
+    /// <summary>
+    /// Description of DirectoryObjetcs.
+    /// </summary>
+    public class DirectoryObjetcs
+    {
+        private int directoriesNb;
+        private int filesNb; 
+        private String[] directories;
+        private String[] files;
+        private String dirPath = "";
+
+        public DirectoryObjetcs(String dirPath)
+        {
+            DirectoryInfo d = new DirectoryInfo(dirPath);
+            if (d.Exists)
+            {
+                this.dirPath = dirPath;
+                DirectoriesObjetcs(d);
+                FilesObjetcs(d);
+            }
+            else
+            {
+                String[] s = new String[2];
+                s[0] = "";s[1] = "";
+                this.directories = this.files = s;
+            }
+        }
+
+        private void DirectoriesObjetcs(DirectoryInfo di)
+        {
+            this.directoriesNb = di.GetDirectories().Length;
+            directories = new String[this.directoriesNb];
+            DirectoryInfo[] d = di.GetDirectories();
+            for (int i = 0; i < directoriesNb; i++)
+            {
+                directories[i]=d[i].Name;
+            }
+            System.Array.Sort(directories);
+        }
+
+        private void FilesObjetcs(DirectoryInfo di)
+        {
+            this.filesNb = di.GetFiles().Length;
+            files = new String[filesNb];
+            FileInfo[] d = di.GetFiles();
+            for (int i = 0; i < filesNb; i++)
+            {
+                files[i] = d[i].Name;
+            }
+            System.Array.Sort(files);
+        }
+
+        public String DirPath
+        {
+            get
+            {
+                return this.dirPath;
+            }
+        }
+
+        public int DirectoriesNb
+        {
+            get
+            {
+                return directoriesNb;
+            }
+        }
+
+        public int FilesNb
+        {
+            get
+            {
+                return filesNb;
+            }
+        }
+
+        public String[] Directories()
+        {
+            return this.directories;
+        }
+
+        public String[] Files()
+        {
+            return this.files;
+        }
+    }
+}
