@@ -11,18 +11,28 @@ namespace FileSystem.Tests
     {
         String s;
         ParentsHierarchy ph;
+        String dir;
 
         [SetUp]
         public void Init()
         {
+            dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(dir, "Reader"));
+            File.WriteAllText(Path.Combine(dir, "Reader/vdk150.dll"), "");
             Trace.Listeners.Add(new TextWriterTraceListener(System.Console.Out));
             Trace.WriteLine("Debut");
+        }
+
+        [TearDown]
+        public void Clean()
+        {
+            Directory.Delete(dir, true);
         }
 
         [Test]
         public void TestMethod1()
         {
-            String fullPath = "C:\\Program Files\\Adobe\\Acrobat\\Reader\\vdk150.dll";
+            String fullPath = Path.Combine(dir, "Reader/vdk150.dll");
             Trace.WriteLine("Test = " + fullPath);
             ph = new ParentsHierarchy(fullPath);
 
@@ -41,13 +51,17 @@ namespace FileSystem.Tests
                     Trace.WriteLine("Result = " + t);
                 }
             }
+            Assert.IsFalse(ph.GetRoot);
+            Assert.AreEqual(Path.Combine(dir, "Reader"), ph.GetParent);
+            Assert.AreEqual(Path.Combine(dir, "Reader") + "\\", ph.GetParentsHierarchy()[0]);
+            Assert.AreEqual(dir + "\\", ph.GetParentsHierarchy()[1]);
             Trace.WriteLine("Fin");
         }
 
         [Test]
         public void TestMethod2()
         {
-            String fullPath = "C:\\Program Files\\Adobe\\Acrobat\\Reader\\";
+            String fullPath = Path.Combine(dir, "Reader/");
             Trace.WriteLine("Test = " + fullPath);
             ph = new ParentsHierarchy(fullPath);
 
@@ -66,6 +80,9 @@ namespace FileSystem.Tests
                     Trace.WriteLine("Result = " + t);
                 }
             }
+            Assert.IsFalse(ph.GetRoot);
+            Assert.AreEqual(dir, ph.GetParent);
+            Assert.AreEqual(dir + "\\", ph.GetParentsHierarchy()[0]);
             Trace.WriteLine("Fin");
         }
     }

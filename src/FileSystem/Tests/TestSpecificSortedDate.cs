@@ -22,12 +22,15 @@ namespace FileSystem.Tests
         [Test]
         public void TestMethod()
         {
-            String fil = "C:\\ffastun.ffl";
+            String fil = Path.GetTempFileName();
+            File.SetLastWriteTime(fil, new DateTime(2004, 9, 8, 17, 46, 53));
             FileInfo f = new FileInfo(fil);
             ss = new SpecificSortedDate(f);
             s = ss.GetSpecificSortedDate;
             
             Trace.WriteLine("Test = " + fil + " * Result = " + s);
+            File.Delete(fil);
+            Assert.AreEqual("2004-09-08T17:46:53", s);
             Trace.WriteLine("Fin");
 }
         
