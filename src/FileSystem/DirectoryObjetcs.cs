@@ -33,9 +33,9 @@ namespace FileSystem
 
         private void DirectoriesObjetcs(DirectoryInfo di)
         {
-            this.directoriesNb = di.GetDirectories().Length;
-            directories = new String[this.directoriesNb];
             DirectoryInfo[] d = di.GetDirectories();
+            this.directoriesNb = d.Length;
+            directories = new String[this.directoriesNb];
             for (int i = 0; i < directoriesNb; i++)
             {
                 directories[i]=d[i].Name;
@@ -45,9 +45,9 @@ namespace FileSystem
 
         private void FilesObjetcs(DirectoryInfo di)
         {
-            this.filesNb = di.GetFiles().Length;
-            files = new String[filesNb];
             FileInfo[] d = di.GetFiles();
+            this.filesNb = d.Length;
+            files = new String[filesNb];
             for (int i = 0; i < filesNb; i++)
             {
                 files[i] = d[i].Name;

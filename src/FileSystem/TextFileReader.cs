@@ -40,14 +40,15 @@ namespace FileSystem {
 						fil = new FileInfo(filePath);
 						if (fil.Exists) {
 							// Throws ArgumentException when the file is too large, which the
-							// big-file catch below handles; the return value is not used.
+							// big-file catch below handles; the return value is not used. A path
+							// that FileInfo refuses throws before fil is set, and can't be read.
 							SizeVerification(fil.Length, filesProperties.MaxSizeToPrint);
 							// Stream pour lire le fichier
 							textFileReader = File.OpenText (filePath);
 							richText = textFileReader.ReadToEnd();
 						}
 					}
-				} catch (ArgumentException aex) {
+				} catch (ArgumentException aex) when (fil != null) {
 					// = Fichier trop volumineux pour etre affiche
 					richText = propertiesLauncherSingleton.GetPropertyString("Bigfile errorMsg") + " (" + aex.Message + ")";
 				} catch (Exception ex) {

@@ -13,14 +13,21 @@ namespace FileSystem.Tests {
 		private long l;
 		private string s;
 		ByteCalculation bc;
+		private TextWriterTraceListener listener;
 
 		[SetUp]
 		public void Init() {
-			// Runs before each test; every registered Trace listener receives each WriteLine.
+			// Runs before each test; every registered Trace listener receives each WriteLine, so
+			// Clean removes this one after the test.
 			Trace.Listeners.Add(
-				new TextWriterTraceListener(System.Console.Out)
+				listener = new TextWriterTraceListener(System.Console.Out)
 				);
 			Trace.WriteLine("Debut");
+		}
+
+		[TearDown]
+		public void Clean() {
+			Trace.Listeners.Remove(listener);
 		}
 
 		[Test]

@@ -11,12 +11,19 @@ namespace FileSystem.Tests
     {
         string s;
         SpecificSortedDate ss;
+        TextWriterTraceListener listener;
         
         [SetUp]
         public void Init()
         {
-            Trace.Listeners.Add(new TextWriterTraceListener(System.Console.Out));
+            Trace.Listeners.Add(listener = new TextWriterTraceListener(System.Console.Out));
             Trace.WriteLine("Debut");
+        }
+        
+        [TearDown]
+        public void Clean()
+        {
+            Trace.Listeners.Remove(listener);
         }
         
         [Test]
