@@ -15,6 +15,7 @@ namespace Controler.Tests {
 		private string[] colonne = {"a","b","c","d","e","f"};
 		NavControler nc;
 		string dir;
+		TextWriterTraceListener listener;
 
     [SetUp]
     public void Init()
@@ -27,7 +28,7 @@ namespace Controler.Tests {
     	File.SetLastWriteTime(Path.Combine(dir, "a.txt"), new DateTime(2001, 1, 1));
     	File.SetLastWriteTime(Path.Combine(dir, "b"), new DateTime(2003, 1, 1));
     	Trace.Listeners.Add(
-    		new TextWriterTraceListener(System.Console.Out)
+    		listener = new TextWriterTraceListener(System.Console.Out)
     		);
     		Trace.WriteLine("Debut");
     }
@@ -36,6 +37,7 @@ namespace Controler.Tests {
     public void Clean()
     {
     	Directory.Delete(dir, true);
+    	Trace.Listeners.Remove(listener);
     }
 
     [Test]

@@ -12,6 +12,7 @@ namespace FileSystem.Tests
         String s;
         ParentsHierarchy ph;
         String dir;
+        TextWriterTraceListener listener;
 
         [SetUp]
         public void Init()
@@ -19,7 +20,7 @@ namespace FileSystem.Tests
             dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(Path.Combine(dir, "Reader"));
             File.WriteAllText(Path.Combine(dir, "Reader/vdk150.dll"), "");
-            Trace.Listeners.Add(new TextWriterTraceListener(System.Console.Out));
+            Trace.Listeners.Add(listener = new TextWriterTraceListener(System.Console.Out));
             Trace.WriteLine("Debut");
         }
 
@@ -27,6 +28,7 @@ namespace FileSystem.Tests
         public void Clean()
         {
             Directory.Delete(dir, true);
+            Trace.Listeners.Remove(listener);
         }
 
         [Test]
