@@ -30,8 +30,6 @@ namespace Observer {
 			// An empty line, column or coordinate is dropped without error; a repeated line/column
 			// pair makes Hashtable.Add throw ArgumentException.
 			if (line.Length != 0 && column.Length != 0 && coordinate.Length != 0) {
-				// Getvalue builds the same key with a literal "_", so stored cells can be found
-				// only while Separator is "_".
 				this.linesStorage.Add((line + constantsStorageObservable.Separator + column),  coordinate);
 			}
 		}//public void AddCoordinate(string line, string column, string coordinate)
@@ -61,7 +59,7 @@ namespace Observer {
 		 */
 		public string Getvalue(string key, string colname) {
 			string value = "";
-			string lineColumn = key + "_" + colname;
+			string lineColumn = key + constantsStorageObservable.Separator + colname;
 			if (this.linesStorage.ContainsKey(lineColumn)) {
 				value = this.linesStorage[lineColumn].ToString();
 			}

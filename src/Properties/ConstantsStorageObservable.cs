@@ -17,8 +17,7 @@ namespace Properties {
 		private int filSize;
 		private int arboSize;
 		/// <summary>
-		/// Joins row key and column name in cell keys; LinesStorageObservable.Getvalue hard-codes
-		/// "_", so both must change together.
+		/// Joins row key and column name in cell keys.
 		/// </summary>
 		private readonly string separator   = "_";
 		private readonly string extDir      = "\\";
