@@ -133,8 +133,7 @@ namespace Controler {
 			if (parentsHierarchy.GetParentsHierarchyNumber>0) {
 				this.parentsFiliation = parentsHierarchy.GetParentsHierarchy();
 			} else {
-				string [] temp = {"",""};
-				this.parentsFiliation = temp;
+				this.parentsFiliation = new string[] {"",""};
 			}
 		}//private void SetParent(string filePath)
 

@@ -25,9 +25,7 @@ namespace FileSystem
             }
             else
             {
-                String[] s = new String[2];
-                s[0] = "";s[1] = "";
-                this.directories = this.files = s;
+                this.directories = this.files = new String[] {"", ""};
             }
         }
 

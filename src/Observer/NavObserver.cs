@@ -67,8 +67,7 @@ namespace Observer {
 				}
 				return result;
 			} else {
-				string [] empty = {"", ""};
-				return empty;
+				return new string[] {"", ""};
 			}
 		}
 
