@@ -41,7 +41,7 @@ namespace Controler.Tests {
     }
 
     [Test]
-    public void TestMethod1()
+    public void TestSortDescending()
     {
     	i ++;
     	Trace.WriteLine("Essai "+ i.ToString());

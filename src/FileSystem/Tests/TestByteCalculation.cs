@@ -31,7 +31,7 @@ namespace FileSystem.Tests {
 		}
 
 		[Test]
-		public void TestMethod() {
+		public void TestGigabytes() {
 			l = 123;
 			bc = new ByteCalculation(l);
 			s = bc.GetByteCalculation;
@@ -57,6 +57,6 @@ namespace FileSystem.Tests {
 			Assert.AreEqual("1,2 Go", s);
 
 			Trace.WriteLine("Fin");
-		}//public void TestMethod()
+		}//public void TestGigabytes()
 	}// public class TestByteCalculation
 }// namespace FileSystem.Tests

@@ -9,7 +9,7 @@ namespace FileSystem.Tests {
 	[TestFixture]
 	public class TestDirectoryObjetcs {
 		[Test]
-		public void TestMethod() {
+		public void TestSortedNames() {
 			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Directory.CreateDirectory(Path.Combine(dir, "b"));
 			Directory.CreateDirectory(Path.Combine(dir, "a"));
@@ -19,6 +19,6 @@ namespace FileSystem.Tests {
 			Directory.Delete(dir, true);
 			Assert.AreEqual(new string[] {"a", "b"}, directoryObjetcs.Directories());
 			Assert.AreEqual(new string[] {"c.txt", "z.txt"}, directoryObjetcs.Files());
-		}//public void TestMethod()
+		}//public void TestSortedNames()
 	}
 }

@@ -32,7 +32,7 @@ namespace FileSystem.Tests
         }
 
         [Test]
-        public void TestMethod1()
+        public void TestParentsOfFile()
         {
             String fullPath = Path.Combine(dir, "Reader/vdk150.dll");
             Trace.WriteLine("Test = " + fullPath);
@@ -61,7 +61,7 @@ namespace FileSystem.Tests
         }
 
         [Test]
-        public void TestMethod2()
+        public void TestParentsOfDirectory()
         {
             String fullPath = Path.Combine(dir, "Reader/");
             Trace.WriteLine("Test = " + fullPath);

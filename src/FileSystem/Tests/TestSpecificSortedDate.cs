@@ -27,7 +27,7 @@ namespace FileSystem.Tests
         }
         
         [Test]
-        public void TestMethod()
+        public void TestFileDate()
         {
             String fil = Path.GetTempFileName();
             File.SetLastWriteTime(fil, new DateTime(2004, 9, 8, 17, 46, 53));
