@@ -63,17 +63,17 @@ namespace FileSystem {
 		}// public TextFileReader (string filePath, FilesProperties filesProperties)
 
 		private string SizeVerification (long filLength, long maxSizeToPrint) {
-			string tempty = "";
+			string message = "";
 			// Example: a 2,000,000 byte file with a 1,048,576 byte limit gives the message "1,953
 			// Mo > 1,024 Mo".
 			if (filLength > maxSizeToPrint) {
 				ByteCalculation bc = new ByteCalculation(filLength);
-				tempty = tempty + bc.GetByteCalculation + " > ";
+				message = message + bc.GetByteCalculation + " > ";
 				bc = new ByteCalculation(maxSizeToPrint);
-				tempty = tempty + bc.GetByteCalculation;
-				throw new ArgumentException( tempty );
+				message = message + bc.GetByteCalculation;
+				throw new ArgumentException( message );
 			}
-			return tempty;
+			return message;
 		}//private string SizeVerification(long filLength, long maxSizeToPrint)
 
 		/// <summary>
